@@ -1,0 +1,20 @@
+using MvcProject.Models;
+using System.Linq;
+using System.Web;
+using System.Web.Mvc;
+
+namespace MvcProject.Controllers
+{
+    public class aviewUserController : Controller
+    {
+        // GET: viewUser
+        public ActionResult viewUsers()
+        {
+            using(DataBase1Entities5 ob = new DataBase1Entities5())
+            {
+                var list = ob.newUsers.Select(x => x).ToList();
+                return View(list);
+            }
+        }
+    }
+}
