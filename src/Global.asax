@@ -1,0 +1,1 @@
+<%@ Application Inherits="MvcProject.MvcApplication" Language="C#" %>
