@@ -1,6 +1,5 @@
-// Stand-in for an Entity Framework 6 provider for PostgreSQL (none is served here): turns the command
-// trees that this shop's queries and SaveChanges cause into PostgreSQL SQL, every value a parameter,
-// and runs it through Npgsql. What it does not support throws NotSupportedException.
+// Stand-in for an EF6 provider for PostgreSQL (none is served here): writes SQL for the command trees
+// that the shop's queries and SaveChanges cause, every value a parameter, run through Npgsql.
 using System;
 using System.Data;
 using System.Data.Common;
@@ -41,7 +40,7 @@ namespace Stubs
                 return "DELETE FROM " + table + " WHERE " + Sql(cmd, delete.Predicate);
             if (!(tree is DbInsertCommandTree insert))
                 throw new NotSupportedException(tree.CommandTreeKind.ToString());
-            var sets = insert.SetClauses.Cast<DbSetClause>().ToList();
+            var sets = insert.SetClauses.Cast<DbSetClause>();
             var sql = "INSERT INTO " + table + " (" + string.Join(", ", sets.Select(s => Quote(((DbPropertyExpression)s.Property).Property.Name)))
                 + ") VALUES (" + string.Join(", ", sets.Select(s => Sql(cmd, s.Value))) + ")";
             return insert.Returning == null ? sql : sql + " RETURNING " + Columns(cmd, (DbNewInstanceExpression)insert.Returning);
