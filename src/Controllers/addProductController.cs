@@ -1,4 +1,5 @@
 using MvcProject.Models;
+using System.IO;
 using System.Web;
 using System.Web.Mvc;
 
@@ -19,11 +20,11 @@ namespace MvcProject.Controllers
             {
                 product p = new product();
 
-                if (Request.Files[0].ContentLength > 0)
+                if (Request.Files[0].ContentLength > 0 && MimeMapping.GetMimeMapping(Request.Files[0].FileName).StartsWith("image/"))
                 {
                     HttpPostedFileBase myImage = Request.Files[0];
-                    myImage.SaveAs(Server.MapPath("../images/" + myImage.FileName));
-                    p.Name = "../images/" + myImage.FileName;
+                    myImage.SaveAs(Server.MapPath("../images/" + Path.GetFileName(myImage.FileName)));
+                    p.Name = "../images/" + Path.GetFileName(myImage.FileName);
 
                     ob.products.Add(p);
 
