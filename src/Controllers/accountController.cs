@@ -18,8 +18,11 @@ namespace MvcProject.Controllers
         {
             using (DataBase1Entities5 c = new DataBase1Entities5())
             {
-                c.newUsers.Add(n);
-                c.SaveChanges();
+                if (ModelState.IsValid && c.newUsers.FirstOrDefault(x => x.email == n.email) == null)
+                {
+                    c.newUsers.Add(n);
+                    c.SaveChanges();
+                }
             }
             return RedirectToAction("Account");
         }
