@@ -15,24 +15,29 @@ namespace MvcProject.Controllers
 
         public ActionResult login1(user u)
         {
-            DataBase1Entities5 ob = new DataBase1Entities5();
-
-            bool check = false;
-            if (u.username != null && u.pwd != null)
+            using (DataBase1Entities5 ob = new DataBase1Entities5())
             {
-                check = true;
-
-            }
-
-            if (ModelState.IsValid || check)
-            {
-
-                var obj = ob.users.FirstOrDefault(x => x.username == u.username);
-                if (obj != null)
+                bool check = false;
+                if (u.username != null && u.pwd != null)
                 {
-                    if (obj.pwd == u.pwd)
+                    check = true;
+
+                }
+
+                if (ModelState.IsValid || check)
+                {
+
+                    var obj = ob.users.FirstOrDefault(x => x.username == u.username);
+                    if (obj != null)
                     {
-                        return RedirectToAction("../ahome/home");
+                        if (obj.pwd == u.pwd)
+                        {
+                            return RedirectToAction("../ahome/home");
+                        }
+                        else
+                        {
+                            return RedirectToAction("login");
+                        }
                     }
                     else
                     {
@@ -43,10 +48,6 @@ namespace MvcProject.Controllers
                 {
                     return RedirectToAction("login");
                 }
-            }
-            else
-            {
-                return RedirectToAction("login");
             }
         }
     }

@@ -50,5 +50,14 @@ namespace MvcProject.Controllers
                 return RedirectToAction("sign_in");
             }
         }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                cx.Dispose();
+            }
+            base.Dispose(disposing);
+        }
     }
 }
