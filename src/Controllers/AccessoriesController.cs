@@ -14,7 +14,7 @@ namespace MvcProject.Controllers
             {
                 using(DataBase1Entities5 ob=new DataBase1Entities5())
                 {
-                    var list = ob.products.Select(x => x).ToList();
+                    var list = ob.products.ToList();
                     return View(list);
                 }
             }

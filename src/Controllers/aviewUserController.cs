@@ -12,7 +12,7 @@ namespace MvcProject.Controllers
         {
             using(DataBase1Entities5 ob = new DataBase1Entities5())
             {
-                var list = ob.newUsers.Select(x => x).ToList();
+                var list = ob.newUsers.ToList();
                 return View(list);
             }
         }

@@ -12,7 +12,7 @@ namespace MvcProject.Controllers
         {
             using(DataBase1Entities5 ob = new DataBase1Entities5())
             {
-                var list = ob.users.Select(x => x).ToList();
+                var list = ob.users.ToList();
                 return View(list);
             }
             
